@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using UnityDebug.Log;
 using Xunit;
 
 namespace UnityDebug.Log.Tests
