@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 namespace UnityDebug.Log
@@ -15,7 +16,7 @@ namespace UnityDebug.Log
         public void Log(UnityLogLevelType level, string fmt, params object[] args)
         {
             //添加时间格式和不同颜色
-            UnityEngine.Debug.Log(string.Format("[{0}]:{1}", DateTime.Now.ToString("<color=blue>yyyy-MM-dd HH:mm:ssfffffff</color>"), string.Format(GetColor(fmt, level), args)));
+            UnityEngine.Debug.Log(string.Format("[{0}]:{1}", DateTime.Now.ToString("<color=blue>yyyy-MM-dd HH:mm:ssfffffff</color>", CultureInfo.InvariantCulture), string.Format(GetColor(fmt, level), args)));
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -71,6 +72,20 @@ namespace UnityDebug.Log.Tests
         {
             ILog log = new DefaultLog();
             Assert.Matches(Stamp + "<color=blue>1\\+2</color>$", Capture(() => log.Log(UnityLogLevelType.InfoBlue, "{0}+{1}", 1, 2)));
+
+            // A culture whose date separator is not a slash leaves the time stamp's closing tag intact.
+            CultureInfo old = CultureInfo.CurrentCulture;
+            CultureInfo dotted = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            dotted.DateTimeFormat.DateSeparator = ".";
+            CultureInfo.CurrentCulture = dotted;
+            try
+            {
+                Assert.Matches(Stamp + "<color=blue>t</color>$", Capture(() => log.Log(UnityLogLevelType.InfoBlue, "t")));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = old;
+            }
         }
 
         // The rules the jobs rest on
